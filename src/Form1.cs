@@ -419,7 +419,10 @@ namespace demo1
         private void MainFromLoad()
         {
             // Resets every draw display to its loading placeholder, used on form load and whenever
-            // the user switches to a different lottery.
+            // the user switches to a different lottery; the last data is dropped so that the new
+            // lottery's data is drawn even when its issue number or result count is the same.
+            fromData = null;
+            HistoryData = null;
             listBox.Items.Clear();
             lvHistoricalLottery.Items.Clear();
             listBox.Items.Add("载入中......");

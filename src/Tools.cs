@@ -102,7 +102,7 @@ namespace demo1
         /// <summary>
         /// 重载启动窗口方法
         /// </summary>
-        public static T newWindow<T>(object form1) where T : new()
+        public static T newWindow<T>(T form1) where T : Form, new()
         {
             Form form = (Form)form1;
             if (form?.IsDisposed ?? true)

@@ -1,0 +1,116 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace demo1.Tests
+{
+    /// <summary>Start, login and the main window against the stand-in (jobs 2-4).</summary>
+    public class MainWindowTests : IDisposable
+    {
+        public MainWindowTests()
+        {
+            UserConfig.ChooseCity = 1;
+        }
+
+        public void Dispose()
+        {
+            Ui.CloseAll();
+            Ui.Server.SetOverTime("test", DateTime.Now.AddMinutes(-1));
+        }
+
+        static string[] Lines(Form1 form) => Ui.Run(() => Ui.Find<ListBox>(form, "listBox").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+
+        static string[] Results(Form1 form) => Ui.Run(() => Ui.Find<ListView>(form, "lvHistoricalLottery").Items.Cast<ListViewItem>()
+            .Select(i => i.Text + "|" + (i.SubItems.Count > 1 ? i.SubItems[1].Text : "")).ToArray());
+
+        static string Digits(Form1 form) => Ui.Run(() => string.Concat(Enumerable.Range(1, 5).Select(i => Ui.Find<Label>(form, "lbNum" + i).Text)));
+
+        [Fact]
+        public void LoginWithoutTime_OpensTheExpiredView()
+        {
+            var form = Ui.Login();
+
+            Ui.Until(() => Lines(form).Contains("您的账号已到期，请充值后使用！"), "the server's expiry message");
+            Assert.Equal("test", Ui.Run(() => Ui.Find<Label>(form, "lbUserName").Text));
+            Assert.Equal("邀请码：TS1001", Ui.Run(() => Ui.Find<Label>(form, "lbCode").Text));
+            Assert.Equal("已到期！", Ui.Run(() => Ui.Find<Label>(form, "lbRemainingTime").Text));
+            Assert.Equal(new[] { "   获取数据失败|用户已到期" }, Results(form));
+            Assert.False(UserConfig.HaveBalance);
+            Assert.True(Ui.Run(() => ((Timer)Ui.Field(form, "timerUseEnd")).Enabled));
+            Assert.False(Ui.OpenForm<Denglu>()?.Visible ?? false);
+        }
+
+        [Fact]
+        public void Login_RefusesAnEmptyFieldAndShowsTheServersMessageForAWrongPassword()
+        {
+            var denglu = Ui.Run(() => { var f = new Denglu(); f.Show(); return f; });
+            Ui.Post(() =>
+            {
+                Ui.Find<TextBox>(denglu, "tbUserName").Text = "test";
+                Ui.Find<TextBox>(denglu, "tbPassWork").Text = "";
+                Ui.Find<Button>(denglu, "btLogin").PerformClick();
+            });
+            Assert.Equal("用户名和密码不能为空！", Ui.AnswerMessageBox());
+
+            Ui.Post(() =>
+            {
+                Ui.Find<TextBox>(denglu, "tbPassWork").Text = "wrong";
+                Ui.Find<Button>(denglu, "btLogin").PerformClick();
+            });
+            Assert.Equal("用户名或密码错误！", Ui.AnswerMessageBox());
+            Assert.Null(Ui.OpenForm<Form1>());
+            Assert.True(Ui.Run(() => denglu.Visible));
+        }
+
+        [Fact]
+        public void WithTime_ShowsTheDrawPlanLinesAndTodaysResults_AndTheLotteryButtonsSwitch()
+        {
+            Ui.Server.SetOverTime("test", DateTime.Now.AddDays(1));
+            var form = Ui.Login();
+
+            // compared with the server's current state until they agree, since a draw may fall in between
+            var today = DateTime.Today;
+            int issue = 0;
+            Ui.Until(() =>
+            {
+                issue = Ui.Server.DrawnCount(today);
+                var results = Results(form);
+                return Digits(form) == Ui.Server.Draw(1, today, issue)
+                    && Ui.Find<Label>(form, "label4").Text == "第" + issue.ToString("000") + "期，距离下次开奖还有："
+                    && Lines(form).SequenceEqual(Ui.Server.PlanLines(1, today).Select(l => l.Replace("历史王", "大数据").Replace("(0", "(").Replace("(-", "(")))
+                    && results.Length == issue
+                    && results[0] == "   第 " + issue.ToString("000") + " 期|" + string.Concat(Ui.Server.Draw(1, today, issue).Select(c => "  " + c));
+            }, "the draw, the plan lines and today's results");
+            Ui.Until(() => System.Text.RegularExpressions.Regex.IsMatch(Ui.Find<Label>(form, "lbTime").Text, @"^\d\d:\d\d$"), "the countdown");
+
+            Ui.Run(() => Ui.Find<Button>(form, "btTianJing").PerformClick());
+            Ui.Until(() => Digits(form) == Ui.Server.Draw(2, today, Ui.Server.DrawnCount(today))
+                && Lines(form).SequenceEqual(Ui.Server.PlanLines(2, today).Select(l => l.Replace("历史王", "大数据").Replace("(0", "(").Replace("(-", "("))), "lottery 2's draw and plan");
+            Assert.Equal(2, UserConfig.ChooseCity);
+        }
+
+        [Fact]
+        public void MainData_Code2001TakesTheExpiredPath_AndAnotherCodeIsRetried()
+        {
+            Ui.Server.SetOverTime("test", DateTime.Now.AddDays(1));
+            var form = Ui.Login();
+            Ui.Until(() => Digits(form) != "-----", "the draw");
+
+            // another code: the message is shown and the retry timer runs the fetch again
+            UserConfig.ChooseCity = 9;
+            Ui.Run(() => form.MainFromRefresh());
+            Ui.Until(() => ((Timer)Ui.Field(form, "timerHomePageErrorRefresh")).Enabled, "the retry timer");
+            Assert.Contains("服务器数据错误！", Lines(form));
+            UserConfig.ChooseCity = 3;
+            Ui.Until(() => Digits(form) == Ui.Server.Draw(3, DateTime.Today, Ui.Server.DrawnCount(DateTime.Today)), "the retried fetch", 30);
+
+            // 2001: the account ran out since the login
+            Ui.Server.SetOverTime("test", DateTime.Now.AddMinutes(-1));
+            Ui.Run(() => Ui.Find<Button>(form, "btChongQing").PerformClick());
+            Ui.Until(() => Lines(form).Contains("您的账号已到期，请充值后使用！"), "the expired view");
+            Assert.False(UserConfig.HaveBalance);
+            Assert.True(Ui.Run(() => ((Timer)Ui.Field(form, "timerUseEnd")).Enabled));
+        }
+    }
+}
