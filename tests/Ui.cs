@@ -21,7 +21,7 @@ namespace demo1.Tests
 
         static Ui()
         {
-            Server = new Server(18765, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accounts.txt"));
+            Server = new Server(new Uri(System.Configuration.ConfigurationManager.AppSettings["ServerUrl"]).Port, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accounts.txt"));
             Server.Start();
             var ready = new ManualResetEvent(false);
             Control control = null;

@@ -19,7 +19,10 @@ using Newtonsoft.Json;
 
 namespace StandInServer
 {
-    public class Account
+    /// <summary>
+    /// One account; the endpoints' own files add what state they keep per account.
+    /// </summary>
+    public partial class Account
     {
         public string Name;
         public string Password;
@@ -27,8 +30,6 @@ namespace StandInServer
         public int Score;
         public DateTime OverTime;
         public string Token;
-        public List<DateTime> SignDays = new List<DateTime>();
-        public DateTime FreeDrawDay;
     }
 
     public partial class Server
