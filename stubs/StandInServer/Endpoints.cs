@@ -86,5 +86,19 @@ namespace StandInServer
             DateTime day = DateTime.Parse(Arg(form, "date"));
             return Reply("200", "", Enumerable.Range(1, DrawnCount(day)).Reverse().Select(i => new { num = i.ToString("000"), number = Draw(lid, day, i) }));
         }
+
+        /// <summary>
+        /// That day's plan lines; code 1301 without data when the day has no draws.
+        /// </summary>
+        object historyPlan(Dictionary<string, string> form, Account account)
+        {
+            if (!HasTime(account))
+                return Reply("2001", Expired);
+            int lid = int.Parse(Arg(form, "stu"));
+            DateTime day = DateTime.Parse(Arg(form, "date"));
+            if (DrawnCount(day) == 0)
+                return Reply("1301", "当天没有开奖数据！");
+            return Reply("200", "", new { plan = string.Join("\n", PlanLines(lid, day)) });
+        }
     }
 }
