@@ -57,7 +57,7 @@ namespace demo1 {
                             break;
                         }
                         if (listCoupLingData.Count == 0) {
-                            return;
+                            break;
                         }
                         if (day == DateTime.Parse("1950-1-1")) {
                             day = listCoupLingData[i].plandate;
@@ -87,7 +87,7 @@ namespace demo1 {
                             // again.
                             nowLianGua = 0;
                             isLianGuaFristDay = true;
-                            i++;
+                            day = DateTime.Parse("1950-1-1");
                             continue;
                         }
                     } else {
@@ -316,7 +316,7 @@ namespace demo1 {
                 var pdClass = Dataad2.DataAccess_Post(str);
 
                 MaxCouplingData[] datas = pdClass.data;
-                if (datas.Last().plandate >= simData.Date) {
+                if (datas.Length > 0 && datas.Last().plandate >= simData.Date) {
                     listCoupLingData.AddRange(datas);
                 } else {
                     foreach (var item in datas) {
@@ -473,8 +473,6 @@ namespace demo1 {
             #region 计算记录数据
             int thisBuyCount = 0;
             foreach (var item in tempRes) {
-                moenyAll += item.Money;
-
                 if (item.LogType == LogType.Buy)
                     thisBuyCount++;
             }
@@ -482,6 +480,9 @@ namespace demo1 {
             #endregion
 
             DeleteBuyCountMoreThanMaxBuyCount(tempRes);
+            foreach (var item in tempRes) {
+                moenyAll += item.Money;
+            }
 
             Logs.AddRange(tempRes);
 
