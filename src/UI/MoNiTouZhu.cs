@@ -27,7 +27,7 @@ namespace UI
                 ZhuiHaoBeiShu = "1,2,4,8,16",
                 Money = 1000,
                 BeiLv = 2,
-                Number = 100
+                Number = 1000
             };
             cbCity.Items.AddRange(Tools.ValueAndCity.Values.ToArray());
             cbCity.SelectedIndex = data.City - 1;
