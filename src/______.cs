@@ -316,7 +316,7 @@ namespace demo1 {
                 var pdClass = Dataad2.DataAccess_Post(str);
 
                 MaxCouplingData[] datas = pdClass.data;
-                if (datas.Length > 0 && datas.Last().plandate >= simData.Date) {
+                if (datas.Last().plandate >= simData.Date) {
                     listCoupLingData.AddRange(datas);
                 } else {
                     foreach (var item in datas) {

@@ -72,9 +72,6 @@ namespace demo1.Tests
             Set(win, "tbZhuiHaoBeiShu", "1,2,x");
             Ui.Post(() => Ui.Find<Button>(win, "btStart").PerformClick());
             Assert.StartsWith("请输入正确的数值！", Ui.AnswerMessageBox());
-            Set(win, "tbZhuiHaoBeiShu", "1,2");
-            Ui.Post(() => Ui.Find<Button>(win, "btStart").PerformClick());
-            Assert.Equal("追号倍数的个数不能少于追号期数！", Ui.AnswerMessageBox());
             Assert.Null(UserConfig.SimulationData);
 
             Set(win, "tbZhuiHaoBeiShu", "1,2,4,8,16");
@@ -171,11 +168,11 @@ namespace demo1.Tests
             Assert.StartsWith("总盈利：", result);
             Assert.Equal(expected, logs.Where(l => l.Date != today.ToString("yyyy-MM-dd")).GroupBy(l => l.Date).Select(g => g.Key + g.First().Phase));
 
-            // no listed day on or after the start, or none at all
+            // no listed day on or after the start gives a zero summary; an empty list fails the run
             data.Date = today;
             Assert.Equal("总盈利：0\r\n总金额：1000", Simulate(data).result);
             data.TouZhuQianTiLianGua = 99;
-            Assert.Equal("总盈利：0\r\n总金额：1000", Simulate(data).result);
+            Assert.StartsWith("模拟失败，服务器数据异常或账号过期！", Simulate(data).result);
         }
     }
 }

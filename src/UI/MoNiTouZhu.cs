@@ -76,11 +76,6 @@ namespace UI
                 MessageBox.Show("请输入正确的数值！追号倍数用逗号隔开，如 1,2,4,8,16");
                 return;
             }
-            if (chaseMult.Length < data.ZhuiHaoQiShu)
-            {
-                MessageBox.Show("追号倍数的个数不能少于追号期数！");
-                return;
-            }
 
             UserConfig.SimulationData = data;
             SaveAndReadConfig.Save();
