@@ -16,6 +16,8 @@ namespace demo1.Tests
 
         public void Dispose()
         {
+            // the modal prize window first: Ui.CloseAll leaves the main window open under it
+            Ui.Run(() => Application.OpenForms.OfType<ChouJiang>().ToList().ForEach(f => f.Close()));
             Ui.CloseAll();
             account.Score = 500;
             account.FreeDrawDay = default(DateTime);
