@@ -117,7 +117,7 @@ namespace WindowsFormsControlLibrary控件库
             SizeF go = g.MeasureString("抽奖", Font);
             g.DrawString("抽奖", Font, Brushes.White, center.X - go.Width / 2, center.Y - go.Height / 2);
             // 指针
-            g.FillPolygon(Brushes.Red, new[] { new PointF(center.X - 10, center.Y - r), new PointF(center.X + 10, center.Y - r), new PointF(center.X, center.Y - r * 0.6f) });
+            g.FillPolygon(Brushes.Red, new[] { new PointF(center.X - 10, center.Y - r), new PointF(center.X + 10, center.Y - r), new PointF(center.X, center.Y - r * 0.82f) });
         }
 
         protected override void Dispose(bool disposing)

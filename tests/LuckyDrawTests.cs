@@ -47,7 +47,7 @@ namespace demo1.Tests
             string prize = Ui.AnswerMessageBox(seconds: 90);
             int slot = Ui.Run(() => wheel.ResultNum);
             Assert.Equal(Server.Prizes[slot].Text, prize);
-            Assert.Equal((360 - slot * 45f) % 360, Ui.Run(() => (float)Ui.Field(wheel, "angle")));
+            Assert.Equal((360 - slot * 360f / Server.Prizes.Length) % 360, Ui.Run(() => (float)Ui.Field(wheel, "angle")));
             return slot;
         }
 
