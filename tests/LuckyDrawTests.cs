@@ -16,8 +16,6 @@ namespace demo1.Tests
 
         public void Dispose()
         {
-            // the modal prize window first: Ui.CloseAll leaves the main window open under it
-            Ui.Run(() => Application.OpenForms.OfType<ChouJiang>().ToList().ForEach(f => f.Close()));
             Ui.CloseAll();
             account.Score = 500;
             account.FreeDrawDay = default(DateTime);
@@ -27,9 +25,6 @@ namespace demo1.Tests
         static ChouJiang Open()
         {
             var form = Ui.Login();
-            // the main window's loading threads done first: they Invoke on it and would throw once it is closed
-            Ui.Until(() => Ui.Find<ListBox>(form, "listBox").Items.Contains("您的账号已到期，请充值后使用！")
-                && Ui.Find<ListView>(form, "lvHistoricalLottery").Items.Count > 0, "the main window's data");
             Ui.Post(() => Ui.Find<Button>(form, "btLuckyDraw").PerformClick());
             ChouJiang draw = null;
             Ui.Until(() => (draw = Application.OpenForms.OfType<ChouJiang>().FirstOrDefault(f => f.Visible)) != null, "the prize window");

@@ -1,8 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using StandInServer;
 using Xunit;
 
@@ -96,14 +98,26 @@ namespace demo1.Tests
             return Form1.MainForm;
         }
 
-        /// <summary>Closes every window but the helper's own, which ends the login window too.</summary>
+        /// <summary>
+        /// Closes every window, the newest first, so that a modal one goes before its owner; the main
+        /// windows' timers are stopped and their loading and fade-in threads waited for first, since those Invoke
+        /// on the main window and would throw once it is closed.
+        /// </summary>
         public static void CloseAll()
         {
-            Run(() =>
+            foreach (var form in Run(() => Application.OpenForms.OfType<Form1>().ToList()))
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
-                    form.Close();
-            });
+                // the overlay's fade-in thread Invokes on the main window too
+                Until(() => ((Form)Field(form, "a")).IsDisposed || ((Form)Field(form, "a")).Opacity >= 0.5, "the overlay to fade in");
+                for (int i = 0; i < 2; i++)
+                {
+                    Run(() => ((IContainer)Field(form, "components")).Components.OfType<Timer>().ToList().ForEach(t => t.Stop()));
+                    foreach (var name in new[] { "threadMainData", "threadHistoricalLottery" })
+                        (Run(() => Field(form, name)) as Thread)?.Join(20000);
+                }
+            }
+            for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end && Run(() => Application.OpenForms.Count) > 0; Thread.Sleep(100))
+                Run(() => { foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToList()) form.Close(); });
         }
     }
 }
