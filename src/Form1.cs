@@ -357,6 +357,7 @@ namespace demo1
             // The countdown is stopped first so its tick cannot start another refresh while this
             // one is loading.
             timerCountDown.Stop();
+            if (!Visible) return;   //已退出登录(Exitlogon)的窗体不再请求
             // Without a balance, no draw data is fetched; the expired view is shown and
             // timerUseEnd polls the account every 60 seconds.
             if (!UserConfig.HaveBalance)   //判断用户有无使用时间
@@ -451,6 +452,7 @@ namespace demo1
             // Runs on the UI thread from the timers, from the lottery buttons' refresh path and
             // from the close events of the top-up and prize-draw windows, and makes a blocking
             // request.
+            if (!Visible) return;   //已退出登录(Exitlogon)的窗体不再请求
             try
             {
                 var data = GetMemberTimeData();
