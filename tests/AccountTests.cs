@@ -54,10 +54,11 @@ namespace demo1.Tests
         {
             var qianDao = Open<QianDao>(Ui.Login(), "btSign");
             Assert.Equal("已连续签到0天", Text(qianDao, "lbDays"));
+            Assert.Equal("本月已签到：无", Text(qianDao, "lbMonth"));
 
             Assert.Equal("签到成功，获得10积分，当前积分：510", Click(qianDao, "btSign"));
             Ui.Until(() => Text(qianDao, "lbDays") == "已连续签到1天", "the run after signing");
-            Assert.Contains(DateTime.Today, Ui.Run(() => Ui.Find<MonthCalendar>(qianDao, "mcSign").BoldedDates));
+            Assert.Equal("本月已签到：" + DateTime.Today.Day + "日", Text(qianDao, "lbMonth"));
             Assert.Equal("今日已签到", Text(qianDao, "btSign"));
 
             Assert.Equal("您今天已经签到过了！", Click(qianDao, "btSign"));

@@ -19,7 +19,7 @@ namespace UI
         {
             this.btClose = new System.Windows.Forms.Button();
             this.lbTitle = new System.Windows.Forms.Label();
-            this.mcSign = new System.Windows.Forms.MonthCalendar();
+            this.lbMonth = new System.Windows.Forms.Label();
             this.lbDays = new System.Windows.Forms.Label();
             this.btSign = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -34,7 +34,7 @@ namespace UI
             this.btClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btClose.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.btClose.ForeColor = System.Drawing.Color.White;
-            this.btClose.Location = new System.Drawing.Point(380, 0);
+            this.btClose.Location = new System.Drawing.Point(360, 0);
             this.btClose.Name = "btClose";
             this.btClose.Size = new System.Drawing.Size(40, 30);
             this.btClose.TabIndex = 0;
@@ -51,24 +51,27 @@ namespace UI
             this.lbTitle.Location = new System.Drawing.Point(0, 0);
             this.lbTitle.Name = "lbTitle";
             this.lbTitle.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.lbTitle.Size = new System.Drawing.Size(420, 30);
+            this.lbTitle.Size = new System.Drawing.Size(400, 30);
             this.lbTitle.TabIndex = 1;
             this.lbTitle.Text = "每日签到";
             this.lbTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // mcSign
+            // lbMonth
             // 
-            this.mcSign.Location = new System.Drawing.Point(20, 45);
-            this.mcSign.MaxSelectionCount = 1;
-            this.mcSign.Name = "mcSign";
-            this.mcSign.TabIndex = 2;
+            this.lbMonth.AutoSize = true;
+            this.lbMonth.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.lbMonth.Location = new System.Drawing.Point(40, 50);
+            this.lbMonth.MaximumSize = new System.Drawing.Size(330, 0);
+            this.lbMonth.Text = "本月已签到：";
+            this.lbMonth.Name = "lbMonth";
+            this.lbMonth.TabIndex = 2;
             // 
             // lbDays
             // 
             this.lbDays.AutoSize = true;
             this.lbDays.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.lbDays.ForeColor = System.Drawing.Color.OrangeRed;
-            this.lbDays.Location = new System.Drawing.Point(250, 70);
+            this.lbDays.Location = new System.Drawing.Point(40, 105);
             this.lbDays.Text = "已连续签到0天";
             this.lbDays.Name = "lbDays";
             this.lbDays.TabIndex = 3;
@@ -80,7 +83,7 @@ namespace UI
             this.btSign.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btSign.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.btSign.ForeColor = System.Drawing.Color.White;
-            this.btSign.Location = new System.Drawing.Point(250, 120);
+            this.btSign.Location = new System.Drawing.Point(130, 155);
             this.btSign.Size = new System.Drawing.Size(140, 34);
             this.btSign.Text = "签到";
             this.btSign.UseVisualStyleBackColor = false;
@@ -93,10 +96,10 @@ namespace UI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(420, 250);
+            this.ClientSize = new System.Drawing.Size(400, 220);
             this.Controls.Add(this.btClose);
             this.Controls.Add(this.lbTitle);
-            this.Controls.Add(this.mcSign);
+            this.Controls.Add(this.lbMonth);
             this.Controls.Add(this.lbDays);
             this.Controls.Add(this.btSign);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -114,7 +117,7 @@ namespace UI
 
         private System.Windows.Forms.Button btClose;
         private System.Windows.Forms.Label lbTitle;
-        private System.Windows.Forms.MonthCalendar mcSign;
+        private System.Windows.Forms.Label lbMonth;
         private System.Windows.Forms.Label lbDays;
         private System.Windows.Forms.Button btSign;
     }

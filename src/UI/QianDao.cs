@@ -1,10 +1,9 @@
 /*
- * The sign-in window: this month's signed days are bold in the calendar, beside the run of days in a
- * row; the button signs today, and a second sign shows the server's msg.
+ * The sign-in window: this month's signed days and the run of days in a row; the button signs today,
+ * and a second sign shows the server's msg.
  */
 using demo1;
 using System;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace UI
@@ -35,7 +34,7 @@ namespace UI
                     lbDays.Text = result.msg;
                     return;
                 }
-                mcSign.BoldedDates = result.data.qiandao.Select(d => new DateTime(result.data.date.Year, result.data.date.Month, d)).ToArray();
+                lbMonth.Text = "本月已签到：" + (result.data.qiandao.Length == 0 ? "无" : string.Join("、", result.data.qiandao) + "日");
                 lbDays.Text = "已连续签到" + result.data.days + "天";
                 btSign.Text = result.data.is_sign == "1" ? "今日已签到" : "签到";
             }
