@@ -22,7 +22,7 @@ namespace demo1.Tests
         {
             Ui.CloseAll();
             Ui.Server.SetOverTime("test", DateTime.Now.AddMinutes(-1));
-            Ui.Server.DrawMinutes = 5;
+            Ui.Server.DrawMinutes = 10;
             UserConfig.EvenHanging = 2;
         }
 
@@ -51,7 +51,7 @@ namespace demo1.Tests
         {
             // a lottery whose plan ends in misses; another draw interval renumbers the day
             int run = 0;
-            foreach (var minutes in new[] { 5, 6, 7, 8, 10, 12, 4, 3 })
+            foreach (var minutes in new[] { 10, 6, 7, 8, 5, 12, 4, 3 })
             {
                 Ui.Server.DrawMinutes = minutes;
                 run = Enumerable.Range(1, 5).Max(l => Ui.Server.NowCoupling(l));

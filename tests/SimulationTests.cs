@@ -39,14 +39,14 @@ namespace demo1.Tests
             var win = Open(Ui.Login());
             var start = DateTime.Today.AddDays(-3);
             Ui.Run(() => { Ui.Find<ComboBox>(win, "cbCity").SelectedIndex = 1; Ui.Find<DateTimePicker>(win, "dtpDate").Value = start; });
-            Set(win, "tbNumber", "500");
+            Set(win, "tbNumber", "250");
             Set(win, "tbBeiLv", "2.5");
             Ui.Run(() => Ui.Find<Button>(win, "btStart").PerformClick());
             Ui.Until(() => Text(win, "tbResult").Contains("总金额"), "the summary", 120);
 
             var lines = Text(win, "tbResult").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             var bets = lines.Where(l => l.Contains("->")).ToArray();
-            Assert.Equal(500, bets.Count(l => l.Contains("买入")));
+            Assert.Equal(250, bets.Count(l => l.Contains("买入")));
             var dates = bets.Select(l => l.Substring(0, 10)).Distinct().ToArray();
             Assert.Equal(dates.OrderBy(d => d), dates);
             Assert.Equal(start.ToString("yyyy-MM-dd"), dates[0]);
@@ -61,7 +61,7 @@ namespace demo1.Tests
             UserConfig.SimulationData = null;
             SaveAndReadConfig.Read();
             win = Open(Form1.MainForm);
-            Assert.Equal(new[] { "天津", "500", "2.5", "1,2,4,8,16" }, new[] { "cbCity", "tbNumber", "tbBeiLv", "tbZhuiHaoBeiShu" }.Select(n => Text(win, n)));
+            Assert.Equal(new[] { "天津", "250", "2.5", "1,2,4,8,16" }, new[] { "cbCity", "tbNumber", "tbBeiLv", "tbZhuiHaoBeiShu" }.Select(n => Text(win, n)));
             Assert.Equal(start, Ui.Run(() => Ui.Find<DateTimePicker>(win, "dtpDate").Value));
         }
 

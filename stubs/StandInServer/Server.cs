@@ -37,7 +37,7 @@ namespace StandInServer
         /// <summary>
         /// 每隔几分钟开一期
         /// </summary>
-        public int DrawMinutes = 5;
+        public int DrawMinutes = 10;
         public double Version = 1.22;
         /// <summary>
         /// 升级时下载的文件，为空时是本服务器的程序
@@ -64,7 +64,7 @@ namespace StandInServer
         {
             var server = new Server(args.Length > 0 ? int.Parse(args[0]) : 8080, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accounts.txt"));
             var settings = ConfigurationManager.AppSettings;
-            server.DrawMinutes = int.Parse(settings["DrawMinutes"] ?? "5");
+            server.DrawMinutes = int.Parse(settings["DrawMinutes"] ?? "10");
             server.Version = double.Parse(settings["Version"] ?? "1.22");
             server.DownloadFile = settings["DownloadFile"];
             server.Start();
