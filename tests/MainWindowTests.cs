@@ -17,7 +17,10 @@ namespace demo1.Tests
         {
             Ui.CloseAll();
             Ui.Server.SetOverTime("test", DateTime.Now.AddMinutes(-1));
+            Ui.Server.DrawMinutes = 10;
         }
+
+        static void Click(Control control) => Ui.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
 
         static string[] Lines(Form1 form) => Ui.Run(() => Ui.Find<ListBox>(form, "listBox").Items.Cast<object>().Select(o => o.ToString()).ToArray());
 
@@ -111,6 +114,32 @@ namespace demo1.Tests
             Ui.Until(() => Lines(form).Contains("您的账号已到期，请充值后使用！"), "the expired view");
             Assert.False(UserConfig.HaveBalance);
             Assert.True(Ui.Run(() => ((Timer)Ui.Field(form, "timerUseEnd")).Enabled));
+        }
+
+        [Fact]
+        public void AfterTheDraw_TheMainWindowRefreshesToTheNewIssue()
+        {
+            // the draw interval whose next draw comes soonest, but not before the window has loaded
+            var now = DateTime.Now;
+            Func<int, double> wait = d => (now.Date.AddMinutes((Math.Floor((now - now.Date).TotalMinutes / d) + 1) * d) - now).TotalSeconds;
+            Ui.Server.DrawMinutes = Enumerable.Range(5, 40).Where(d => wait(d) > 10).OrderBy(wait).First();
+            Ui.Server.SetOverTime("test", DateTime.Now.AddDays(1));
+            var form = Ui.Login();
+            int issue = Ui.Server.DrawnCount(DateTime.Today);
+            Ui.Until(() => Digits(form) == Ui.Server.Draw(1, DateTime.Today, issue), "the draw");
+
+            Ui.Until(() => Digits(form) == Ui.Server.Draw(1, DateTime.Today, issue + 1)
+                && Ui.Find<Label>(form, "label4").Text == "第" + (issue + 1).ToString("000") + "期，距离下次开奖还有：", "the next draw", (int)wait(Ui.Server.DrawMinutes) + 30);
+        }
+
+        [Fact]
+        public void WindowChrome_ClosingTheMainWindowEndsTheLogin()
+        {
+            // (minimizing is left to the window manager, which Xvfb runs without)
+            var form = Ui.Login();
+            var denglu = Ui.Run(() => Application.OpenForms.OfType<Denglu>().Single());
+            Click(Ui.Find<PictureBox>(form, "pbClose"));
+            Ui.Until(() => form.IsDisposed && denglu.IsDisposed, "the main and the login window to close");
         }
     }
 }
