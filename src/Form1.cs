@@ -281,9 +281,10 @@ namespace demo1
             catch (Exception)
             {
                 // Any other failure flags the history fetch, and the retry timer runs it again
-                // after its interval.
+                // after its interval; the timer is started on the UI thread, whose message loop
+                // makes it tick.
                 WhoError[EnumWhoerror.history] = true;
-                timerHomePageErrorRefresh.Start();
+                this.Invoke(new Action(timerHomePageErrorRefresh.Start));
             }
         }
         private void HistoricalLotteryLoad(DataHistoricalLottery result)
@@ -399,7 +400,7 @@ namespace demo1
                 this.Invoke(setException, "服务器链接错误！");
 
                 WhoError[EnumWhoerror.mainForm] = true;
-                timerHomePageErrorRefresh.Start();
+                this.Invoke(new Action(timerHomePageErrorRefresh.Start));
                 return;
             }
             
@@ -463,11 +464,15 @@ namespace demo1
                 UserConfig.ServerTimeAndLocalTimeDifference = data.data.now_time - DateTime.Now;
 
                 // If the account is paid up, polling stops and a normal refresh starts; for
-                // example, over_time 10:00 against server time 09:30 restores the balance.
+                // example, over_time 10:00 against server time 09:30 restores the balance. The
+                // last data is dropped so that the refresh draws over an expired view even when
+                // the issue number or result count is the same.
                 if (data.data.over_time > data.data.now_time)
                 {
                     timerUseEnd.Stop();
                     UserConfig.HaveBalance = true;
+                    fromData = null;
+                    HistoryData = null;
                     MainFromRefresh(); //刷新界面
                 }
                 else
@@ -539,7 +544,7 @@ namespace demo1
                 fromData = data;
                 // The no-plan reply shows the first notice and sets refTime to 60, so the
                 // countdown waits 60 ticks as well as for the draw time before it fetches again.
-                if (data.data.plan == "今日暂无计划")
+                if (data.data?.plan == "今日暂无计划")
                 {
                     //期数信息未更新
                     lbExpert.Text = fromData.data.expert[0].expert;
@@ -1040,7 +1045,7 @@ namespace demo1
             }
             // With refTime at 0, the refresh fires on the first tick after the draw time; with 60,
             // it also waits until 60 ticks have passed since refTime was set.
-            if (fromData.data.date_time < DateTime.Now && count >= refTime)
+            if (fromData.data.date_time < DateTime.Now.Add(UserConfig.ServerTimeAndLocalTimeDifference) && count >= refTime)
             {
                 count = 0;
                 refTime = 0;

@@ -197,8 +197,8 @@ namespace demo1
         /// </summary>
         public static void Read()
         {
-            byte[] bts = new byte[1000];
-            char[] chs = new char[1000];
+            byte[] bts;
+            char[] chs;
 
             if (!File.Exists(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.ini"))
             {
@@ -207,8 +207,10 @@ namespace demo1
 
             FileStream fs = new FileStream(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.ini", FileMode.Open);
             fs.Seek(0, SeekOrigin.Begin);
+            bts = new byte[fs.Length];  //读整个文件
+            chs = new char[bts.Length];
 
-            fs.Read(bts, 0, 1000);
+            fs.Read(bts, 0, bts.Length);
             System.Text.Encoding.Default.GetDecoder().GetChars(bts, 0, bts.Length, chs, 0); //调用解码器
             Console.WriteLine(chs);
             fs.Close();

@@ -85,19 +85,28 @@ namespace demo1.Tests
         [Fact]
         public void TimeTopUp_AnUnpaidCardIsRefused_AndClosingChecksTheTimeAgain()
         {
+            // the time runs out while the draw is shown: closing the top-up window finds it so
+            Ui.Server.SetOverTime("test", DateTime.Now.AddDays(1));
             var form = Ui.Login();
+            Ui.Until(() => MainWindowTests.Results(form).Length == Ui.Server.DrawnCount(DateTime.Today), "the draw");
+            Ui.Server.SetOverTime("test", DateTime.Now.AddMinutes(-1));
             var topUp = Open<ShiJianChongZhi>(form, "btRecharge");
             Type(topUp, "tbCardCode", "ANY-CARD");
             Assert.Equal("卡密无效或未付款！", Click(topUp, "btRecharge"));
-            Assert.False(UserConfig.HaveBalance);
+            Ui.Run(() => Ui.Find<Button>(topUp, "btClose").PerformClick());
+            Assert.Contains("您的账号已到期，请充值后使用！", MainWindowTests.Lines(form));
+            Ui.Until(() => !UserConfig.HaveBalance, "the balance to run out");
 
+            // the draw data comes back in place of the expired view, though its issue is the same
+            topUp = Open<ShiJianChongZhi>(form, "btRecharge");
             Ui.Server.RegisterCard("PAID-CARD", 30);
             Type(topUp, "tbCardCode", "PAID-CARD");
             Assert.Equal("充值成功，增加30天！", Click(topUp, "btRecharge"));
             Ui.Run(() => Ui.Find<Button>(topUp, "btClose").PerformClick());
             Assert.True(UserConfig.HaveBalance);
             Assert.False(Ui.Run(() => ((Timer)Ui.Field(form, "timerUseEnd")).Enabled));
-            Ui.Until(() => Ui.Find<Label>(form, "lbNum1").Text != "-", "the draw with the new time");
+            Ui.Until(() => !MainWindowTests.Lines(form).Contains("您的账号已到期，请充值后使用！")
+                && MainWindowTests.Results(form).Length == Ui.Server.DrawnCount(DateTime.Today), "the draw with the new time");
         }
 
         [Fact]

@@ -102,17 +102,23 @@ namespace demo1.Tests
 
             var today = DateTime.Today;
             int issue = Ui.Server.DrawnCount(today);
+            // long enough that config.ini passes 1000 bytes
+            string remarks = string.Concat(Enumerable.Repeat("祝您好运", 100));
             Ui.Run(() =>
             {
                 Ui.Find<CheckBox>(share, "cbUseNum").Checked = true;
                 Ui.Find<CheckBox>(share, "cbUsePicture").Checked = false;
-                Ui.Find<TextBox>(share, "tbConcludingRemarks").Text = "祝您好运";
+                Ui.Find<TextBox>(share, "tbConcludingRemarks").Text = remarks;
                 Ui.Find<Button>(share, "btSend").PerformClick();
             });
             Assert.Equal("当前第" + issue.ToString("000") + "期，开奖号为：" + Ui.Server.Draw(1, today, issue) + "\n"
-                + string.Join("\n", Ui.Server.PlanLines(1, today)) + "\n祝您好运", Ui.Run(() => Clipboard.GetText()));
+                + string.Join("\n", Ui.Server.PlanLines(1, today)) + "\n" + remarks, Ui.Run(() => Clipboard.GetText()));
             var config = File.ReadAllText(Config);
-            Assert.Contains("\"QQConcludingRemarks\":\"祝您好运\",\"QQUseNun\":true,\"QQUsePictre\":false", config);
+            Assert.Contains("\"QQConcludingRemarks\":\"" + remarks + "\",\"QQUseNun\":true,\"QQUsePictre\":false", config);
+            // read back whole, as at the next start
+            UserConfig.QQConcludingRemarks = null;
+            SaveAndReadConfig.Read();
+            Assert.Equal(remarks, UserConfig.QQConcludingRemarks);
 
             Ui.Run(() =>
             {

@@ -22,9 +22,9 @@ namespace demo1.Tests
 
         static void Click(Control control) => Ui.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
 
-        static string[] Lines(Form1 form) => Ui.Run(() => Ui.Find<ListBox>(form, "listBox").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+        internal static string[] Lines(Form1 form) => Ui.Run(() => Ui.Find<ListBox>(form, "listBox").Items.Cast<object>().Select(o => o.ToString()).ToArray());
 
-        static string[] Results(Form1 form) => Ui.Run(() => Ui.Find<ListView>(form, "lvHistoricalLottery").Items.Cast<ListViewItem>()
+        internal static string[] Results(Form1 form) => Ui.Run(() => Ui.Find<ListView>(form, "lvHistoricalLottery").Items.Cast<ListViewItem>()
             .Select(i => i.Text + "|" + (i.SubItems.Count > 1 ? i.SubItems[1].Text : "")).ToArray());
 
         static string Digits(Form1 form) => Ui.Run(() => string.Concat(Enumerable.Range(1, 5).Select(i => Ui.Find<Label>(form, "lbNum" + i).Text)));
@@ -87,9 +87,11 @@ namespace demo1.Tests
             }, "the draw, the plan lines and today's results");
             Ui.Until(() => System.Text.RegularExpressions.Regex.IsMatch(Ui.Find<Label>(form, "lbTime").Text, @"^\d\d:\d\d$"), "the countdown");
 
+            // lottery 2 has as many results today as lottery 1: they are drawn all the same
             Ui.Run(() => Ui.Find<Button>(form, "btTianJing").PerformClick());
             Ui.Until(() => Digits(form) == Ui.Server.Draw(2, today, Ui.Server.DrawnCount(today))
-                && Lines(form).SequenceEqual(Ui.Server.PlanLines(2, today).Select(l => l.Replace("历史王", "大数据").Replace("(0", "(").Replace("(-", "("))), "lottery 2's draw and plan");
+                && Lines(form).SequenceEqual(Ui.Server.PlanLines(2, today).Select(l => l.Replace("历史王", "大数据").Replace("(0", "(").Replace("(-", "(")))
+                && Results(form)[0].EndsWith(string.Concat(Ui.Server.Draw(2, today, Ui.Server.DrawnCount(today)).Select(c => "  " + c))), "lottery 2's draw, plan and results");
             Assert.Equal(2, UserConfig.ChooseCity);
         }
 
@@ -100,11 +102,12 @@ namespace demo1.Tests
             var form = Ui.Login();
             Ui.Until(() => Digits(form) != "-----", "the draw");
 
-            // another code: the message is shown and the retry timer runs the fetch again
+            // another code: the message is shown and the retry timer runs the fetch again (the stand-in
+            // answers an unknown lottery with code 500 and its error's text)
             UserConfig.ChooseCity = 9;
             Ui.Run(() => form.MainFromRefresh());
             Ui.Until(() => ((Timer)Ui.Field(form, "timerHomePageErrorRefresh")).Enabled, "the retry timer");
-            Assert.Contains("服务器数据错误！", Lines(form));
+            Assert.Equal(new IndexOutOfRangeException().Message, Lines(form).Last());
             UserConfig.ChooseCity = 3;
             Ui.Until(() => Digits(form) == Ui.Server.Draw(3, DateTime.Today, Ui.Server.DrawnCount(DateTime.Today)), "the retried fetch", 30);
 
@@ -114,6 +117,29 @@ namespace demo1.Tests
             Ui.Until(() => Lines(form).Contains("您的账号已到期，请充值后使用！"), "the expired view");
             Assert.False(UserConfig.HaveBalance);
             Assert.True(Ui.Run(() => ((Timer)Ui.Field(form, "timerUseEnd")).Enabled));
+        }
+
+        [Fact]
+        public void FetchesThatFailOnTheNetwork_AreRetriedOnceTheServerAnswersAgain()
+        {
+            Ui.Server.SetOverTime("test", DateTime.Now.AddDays(1));
+            var form = Ui.Login();
+            Ui.Until(() => Digits(form) != "-----", "the draw");
+
+            Ui.Server.Stop();
+            try
+            {
+                Ui.Run(() => Ui.Find<Button>(form, "btTianJing").PerformClick());
+                Assert.Contains("WebException", Ui.AnswerMessageBox());
+            }
+            finally
+            {
+                Ui.Server.Start();
+            }
+            Assert.Contains("服务器链接错误！", Lines(form));
+            var today = DateTime.Today;
+            Ui.Until(() => Digits(form) == Ui.Server.Draw(2, today, Ui.Server.DrawnCount(today))
+                && Results(form).Length == Ui.Server.DrawnCount(today), "the retried fetches", 30);
         }
 
         [Fact]

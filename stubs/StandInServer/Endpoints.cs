@@ -50,9 +50,8 @@ namespace StandInServer
 
         object mainFrom(Dictionary<string, string> form, Account account)
         {
-            // the client reads data before it looks at the code, so 2001 comes with an empty data
             if (!HasTime(account))
-                return Reply("2001", Expired, new { });
+                return Reply("2001", Expired);
             int lid = int.Parse(Arg(form, "stu"));
             DateTime day = DateTime.Today;
             int issue = DrawnCount(day);

@@ -86,9 +86,12 @@ namespace StandInServer
             }) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// Stops answering; Start listens again.
+        /// </summary>
         public void Stop()
         {
-            listener.Close();
+            listener.Stop();
         }
 
         /// <summary>
