@@ -60,6 +60,7 @@ namespace demo1
                 byte[] buffered = new byte[resourceFileStream.Length];
 
                 resourceFileStream.Read(buffered, 0, buffered.Length);
+                resourceFileStream.Close();
 
                 temp = Path.GetTempPath();
                 if (String.IsNullOrEmpty(temp))

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -35,6 +36,7 @@ namespace demo1
             WebClient webClient = new WebClient();
             webClient.DownloadFileAsync(new Uri(url), Application.StartupPath + "\\updata.tmp");
             webClient.DownloadProgressChanged += DownloadChange;
+            webClient.DownloadFileCompleted += DownloadCompleted;
             webClient.Dispose();
             VersionUpdate.ResourceFileRelease("UpdateApplication.exe", out UpdateApplicationTemp);
         }
@@ -47,6 +49,19 @@ namespace demo1
             // 进度条百分比
             pb1.Value = e.ProgressPercentage;
         }
+        /// <summary>
+        /// 下载结束：文件写完才算成功，失败时提示并关闭
+        /// </summary>
+        private void DownloadCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show("下载失败！\n" + e.Error.Message);
+                this.Close();
+                return;
+            }
+            DownloadSuccess = true;
+        }
 
         private void btMinimize_Click(object sender, EventArgs e)
         {
@@ -55,9 +70,8 @@ namespace demo1
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (pb1.Value == 100)
+            if (DownloadSuccess)
             {
-                DownloadSuccess = true;
                 this.Close();
             }
         }

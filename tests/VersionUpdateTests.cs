@@ -66,5 +66,24 @@ namespace demo1.Tests
             Assert.Equal(bytes, File.ReadAllBytes(program));
             Assert.True(denglu.IsDisposed);
         }
+
+        [Fact]
+        public void Update_ADownloadThatFailsIsShown_AndEndsWithoutTheUpdater()
+        {
+            var denglu = Ui.Run(() => new Denglu());
+            // nothing listens on the port the stand-in had before it was stopped
+            Ui.Server.Stop();
+            try
+            {
+                var form = Ui.Run(() => { var f = new VersionUpdateForm(denglu, "新版本", Ui.Server.BaseUrl + "download"); f.Show(); return f; });
+                Ui.Run(() => Ui.Find<Button>(form, "button1").PerformClick());
+                Assert.StartsWith("下载失败！", Ui.AnswerMessageBox(seconds: 60));
+                Ui.Until(() => form.IsDisposed && denglu.IsDisposed, "the window and the login to close");
+            }
+            finally
+            {
+                Ui.Server.Start();
+            }
+        }
     }
 }
