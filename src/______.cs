@@ -48,7 +48,8 @@ namespace demo1 {
                 bool go = true;
                 int nowLianGua = 0;
                 int investmentTimes = 0;
-                bool isLianGuaFristDay = true;
+                // Only a precondition run waits for the losing streak on its first day.
+                bool isLianGuaFristDay = useTouZhuQianTi;
 
                 while (go) {
                     int touZhu;
@@ -316,7 +317,7 @@ namespace demo1 {
                 var pdClass = Dataad2.DataAccess_Post(str);
 
                 MaxCouplingData[] datas = pdClass.data;
-                if (datas.Last().plandate >= simData.Date) {
+                if (datas.Length > 0 && datas.Last().plandate >= simData.Date) {
                     listCoupLingData.AddRange(datas);
                 } else {
                     foreach (var item in datas) {

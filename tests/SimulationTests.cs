@@ -168,11 +168,11 @@ namespace demo1.Tests
             Assert.StartsWith("总盈利：", result);
             Assert.Equal(expected, logs.Where(l => l.Date != today.ToString("yyyy-MM-dd")).GroupBy(l => l.Date).Select(g => g.Key + g.First().Phase));
 
-            // no listed day on or after the start gives a zero summary; an empty list fails the run
+            // no listed day on or after the start, or none at all, gives a zero summary
             data.Date = today;
             Assert.Equal("总盈利：0\r\n总金额：1000", Simulate(data).result);
             data.TouZhuQianTiLianGua = 99;
-            Assert.StartsWith("模拟失败，服务器数据异常或账号过期！", Simulate(data).result);
+            Assert.Equal("总盈利：0\r\n总金额：1000", Simulate(data).result);
         }
     }
 }
