@@ -63,6 +63,7 @@ namespace demo1
             }
             catch (Exception)
             {
+                if (!IsHandleCreated) return;   //窗体已关闭
                 this.Invoke(new Action(() =>
                 {
                     label3.Text = result?.msg;
@@ -107,6 +108,7 @@ namespace demo1
                 DataAccess<DataClass<LuckNumCount>> Datad = new DataAccess<DataClass<LuckNumCount>>(FunctionAddress.numScoreLucky);
 
                 string strPost;
+                if (threadLoadLuckNum.IsAlive) return;   //剩余次数未载入
                 // flag=1 is sent while free draws remain; otherwise the user must confirm the
                 // 200-point cost before flag=2 is sent, and cancelling returns without any
                 // request.

@@ -70,6 +70,17 @@ namespace demo1.Tests
         }
 
         [Fact]
+        public void ACountThatArrivesAfterTheWindowClosed_IsDroppedQuietly()
+        {
+            var draw = Open();
+            Ui.Until(() => Count(draw) == "剩余抽奖次数：1次", "the free draws left");
+            Ui.Run(() => draw.Close());
+
+            // what the load thread runs, its reply coming after the window has closed
+            typeof(ChouJiang).GetMethod("LoadLuckNum", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(draw, null);
+        }
+
+        [Fact]
         public void NoFreeDrawAndTooFewPoints_CancelSendsNothing_AndOkShowsTheServersMessageWithoutTurning()
         {
             account.FreeDrawDay = DateTime.Today;
