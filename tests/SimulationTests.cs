@@ -8,7 +8,7 @@ using Xunit;
 
 namespace demo1.Tests
 {
-    /// <summary>Simulated betting (job 9): the window, InvestmentSimulator2 and Analog.</summary>
+    /// <summary>Simulated betting (job 9): the window, InvestmentSimulator and Analog.</summary>
     public class SimulationTests : IDisposable
     {
         public void Dispose()
@@ -130,7 +130,7 @@ namespace demo1.Tests
         {
             var logs = new List<LineLog>();
             string result = null;
-            var simulator = new InvestmentSimulator2(data, new[] { 1, 2, 4, 8, 16 });
+            var simulator = new InvestmentSimulator(data, new[] { 1, 2, 4, 8, 16 });
             simulator.eventResultOutPut += (l, s) => { logs.AddRange(l); result = s ?? result; };
             simulator.Simulator();
             return (logs, result);

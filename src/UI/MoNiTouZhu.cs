@@ -1,6 +1,6 @@
 /*
  * The simulated betting window: edits UserConfig.SimulationData, saves it to config.ini when a run
- * starts, runs InvestmentSimulator2 on a worker thread and shows its log lines and summary.
+ * starts, runs InvestmentSimulator on a worker thread and shows its log lines and summary.
  */
 using System;
 using System.Collections.Generic;
@@ -82,7 +82,7 @@ namespace UI
 
             tbResult.Clear();
             btStart.Enabled = false;
-            var simulator = new InvestmentSimulator2(data, chaseMult);
+            var simulator = new InvestmentSimulator(data, chaseMult);
             simulator.eventResultOutPut += Simulator_eventResultOutPut;
             new Thread(simulator.Simulator) { IsBackground = true }.Start();
         }

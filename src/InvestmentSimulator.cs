@@ -12,7 +12,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace demo1 {
-    class InvestmentSimulator2 {
+    class InvestmentSimulator {
         Analog analog;
 
         bool InvestmentCompleted;
@@ -25,7 +25,7 @@ namespace demo1 {
         /// Maps the settings onto Analog: TouZhuCaoZuo is the minimum wait that trims early phases,
         /// ZhuiHaoQiShu the chase length, BeiLv the payout multiple and Number the bet limit.
         /// </summary>
-        public InvestmentSimulator2(SimulationData simData, int[] ChaseMult) {
+        public InvestmentSimulator(SimulationData simData, int[] ChaseMult) {
             analog = new Analog(simData.TouZhuCaoZuo, simData.ZhuiHaoQiShu, simData.BeiLv, simData.Number, ChaseMult);
             analog.eventOutPutResult += outPutResult;
             simdata = simData;
@@ -242,13 +242,13 @@ namespace demo1 {
 
             try {
                 //实例化请求器
-                var Dataad2 = new DataAccess<DataHistoryPlan>(FunctionAddress.historyPlan);
+                var dataAccess = new DataAccess<DataHistoryPlan>(FunctionAddress.historyPlan);
 
                 //组装请求字符串
                 string str = "&stu=" + city + "&date=" + day.Year + "-" + day.Month + "-" + day.Day;
 
                 // The query sends the date with unpadded month and day, such as 2-5.
-                planData = Dataad2.DataAccess_Post(str);
+                planData = dataAccess.DataAccess_Post(str);
 
                 //获得计划数组
                 MatchCollection matchs;
@@ -307,14 +307,14 @@ namespace demo1 {
             while (nextPage) {
                 count++;
                 //实例化请求器
-                var Dataad2 = new DataAccess<MaxCoupling>(FunctionAddress.maxCoupling);
+                var dataAccess = new DataAccess<MaxCoupling>(FunctionAddress.maxCoupling);
 
 
                 //组装请求字符串
                 string str = "coupling=" + simData.TouZhuQianTiLianGua + "&lid=" + simData.City + "&page=" + count;
 
                 //传参数post请求
-                var pdClass = Dataad2.DataAccess_Post(str);
+                var pdClass = dataAccess.DataAccess_Post(str);
 
                 MaxCouplingData[] datas = pdClass.data;
                 if (datas.Length > 0 && datas.Last().plandate >= simData.Date) {
@@ -535,7 +535,7 @@ namespace demo1 {
     /// "--", the logged phase, the outcome word and an optional hit count.
     /// </summary>
     public class PlanLineData {
-        static System.Text.RegularExpressions.Regex reg = new Regex("(\\d{3,6})-(\\d{3,6})期\\ 历史王五星独胆\\((\\d{2}|--)\\)\\ (\\d{3,6})期 (?:\\d{5})?(中|挂|没有计划)(\\d?)");
+        static Regex reg = new Regex("(\\d{3,6})-(\\d{3,6})期\\ 历史王五星独胆\\((\\d{2}|--)\\)\\ (\\d{3,6})期 (?:\\d{5})?(中|挂|没有计划)(\\d?)");
         public string Date { get; }
         public string StartPhase { get; }
         public string MidPhase { get; }
