@@ -6,7 +6,7 @@
  * only when the issue number changes, then starts timerCountDown, which calls MainFromRefresh
  * again once the draw time has passed. Failed fetches set a WhoError flag that
  * timerHomePageErrorRefresh retries, and an expired account is polled through timerUseEnd and
- * MainFromLoadUseEnd. Modal windows open over a dark overlay form, `a`, that fades in and out.
+ * MainFromLoadUseEnd. Modal windows open over a dark overlay form that fades in and out.
  */
 using Newtonsoft.Json;
 using System;
@@ -116,9 +116,9 @@ namespace demo1
 
         /// <summary>
         /// Dim overlay placed behind modal windows; every button handler replaces it with a new
-        /// form, and OpacityUp and CloseA always act on the current field value.
+        /// form, and OpacityUp and CloseOverlay always act on the current field value.
         /// </summary>
-        Form a = new Form();
+        Form overlay = new Form();
 
         /// <summary>
         /// Child windows are kept in fields so that Exitlogon can close any that are open.
@@ -311,12 +311,9 @@ namespace demo1
 
             HistoryData = result;
 
-
-            var data = result;
-
-            if (data.code == "200")  //success
+            if (result.code == "200")  //success
             {
-                foreach (var item in data.data)
+                foreach (var item in result.data)
                 {
                     ListViewItem listItem = new ListViewItem() { Text = "   第 " + item.num + " 期", Font = new Font("微软雅黑", 11f), ForeColor = Color.Black };
                     listItem.UseItemStyleForSubItems = false;
@@ -343,7 +340,7 @@ namespace demo1
             else   //fail
             {
                 // A non-200 code shows the server's message as the only row.
-                ListViewItem item = new ListViewItem() { Text = data.msg, Font = new Font("微软雅黑", 11f), ForeColor = Color.Black };
+                ListViewItem item = new ListViewItem() { Text = result.msg, Font = new Font("微软雅黑", 11f), ForeColor = Color.Black };
                 lvHistoricalLottery.Items.AddRange(new ListViewItem[] { item });
             }
             
@@ -676,9 +673,9 @@ namespace demo1
             this.Invoke(new Action(() =>
             {
                 MessageBox.Show(msg, "提示", MessageBoxButtons.OK);
-                if (a != null)
+                if (overlay != null)
                 {
-                    a.Close();
+                    overlay.Close();
                 }
                 if (qQunFa != null)
                 {
@@ -762,19 +759,19 @@ namespace demo1
         {
             // A borderless 1200×750 overlay is placed over this form at opacity 0 and shown as an
             // owned window so the dialog opens on top of it.
-            a = new Form();
-            a.BackColor = Color.Black;
-            a.Opacity = 0;
-            a.Size = new Size(1200, 750);
-            a.FormBorderStyle = FormBorderStyle.None;
-            a.StartPosition = FormStartPosition.Manual;
-            a.Location = Location;
-            a.ShowIcon = false;
-            a.ShowInTaskbar = false;
-            a.FormClosing += CloseA;
+            overlay = new Form();
+            overlay.BackColor = Color.Black;
+            overlay.Opacity = 0;
+            overlay.Size = new Size(1200, 750);
+            overlay.FormBorderStyle = FormBorderStyle.None;
+            overlay.StartPosition = FormStartPosition.Manual;
+            overlay.Location = Location;
+            overlay.ShowIcon = false;
+            overlay.ShowInTaskbar = false;
+            overlay.FormClosing += CloseOverlay;
 
 
-            a.Show(this);
+            overlay.Show(this);
 
             // The fade-in runs on a worker thread so it can step while ShowDialog blocks the UI
             // thread.
@@ -782,11 +779,11 @@ namespace demo1
             thread.Start();
 
 
-            // The dialog is owned by the overlay, and closing the overlay afterwards fires CloseA
-            // to fade it out.
-            XiuGaiMiMa xiuGaiMiMa = new XiuGaiMiMa(this, loginFrom, a);
-            xiuGaiMiMa.ShowDialog(a);
-            a.Close();
+            // The dialog is owned by the overlay, and closing the overlay afterwards fires
+            // CloseOverlay to fade it out.
+            XiuGaiMiMa xiuGaiMiMa = new XiuGaiMiMa(this, loginFrom, overlay);
+            xiuGaiMiMa.ShowDialog(overlay);
+            overlay.Close();
         }
         /// <summary>
         /// 设置
@@ -797,27 +794,27 @@ namespace demo1
         {
             // Uses the same overlay, fade-in, modal dialog and close sequence as the password
             // window.
-            a = new Form();
-            a.BackColor = Color.Black;
-            a.Opacity = 0;
-            a.Size = new Size(1200, 750);
-            a.FormBorderStyle = FormBorderStyle.None;
-            a.StartPosition = FormStartPosition.Manual;
-            a.Location = Location;
-            a.ShowIcon = false;
-            a.ShowInTaskbar = false;
-            a.FormClosing += CloseA;
+            overlay = new Form();
+            overlay.BackColor = Color.Black;
+            overlay.Opacity = 0;
+            overlay.Size = new Size(1200, 750);
+            overlay.FormBorderStyle = FormBorderStyle.None;
+            overlay.StartPosition = FormStartPosition.Manual;
+            overlay.Location = Location;
+            overlay.ShowIcon = false;
+            overlay.ShowInTaskbar = false;
+            overlay.FormClosing += CloseOverlay;
 
 
-            a.Show(this);
+            overlay.Show(this);
 
             Thread thread = new Thread(new ThreadStart(OpacityUp));
             thread.Start();
 
 
-            SheZhi sz = new SheZhi(a);
-            sz.ShowDialog(a);
-            a.Close();
+            SheZhi sz = new SheZhi(overlay);
+            sz.ShowDialog(overlay);
+            overlay.Close();
         }
 
         /// <summary>
@@ -830,26 +827,26 @@ namespace demo1
 
             // Same overlay sequence; the cached check-in window goes into Tools.newWindow and its
             // result is cached again.
-            a = new Form();
-            a.BackColor = Color.Black;
-            a.Opacity = 0;
-            a.Size = new Size(1200, 750);
-            a.FormBorderStyle = FormBorderStyle.None;
-            a.StartPosition = FormStartPosition.Manual;
-            a.Location = Location;
-            a.ShowIcon = false;
-            a.ShowInTaskbar = false;
-            a.FormClosing += CloseA;
+            overlay = new Form();
+            overlay.BackColor = Color.Black;
+            overlay.Opacity = 0;
+            overlay.Size = new Size(1200, 750);
+            overlay.FormBorderStyle = FormBorderStyle.None;
+            overlay.StartPosition = FormStartPosition.Manual;
+            overlay.Location = Location;
+            overlay.ShowIcon = false;
+            overlay.ShowInTaskbar = false;
+            overlay.FormClosing += CloseOverlay;
 
 
-            a.Show(this);
+            overlay.Show(this);
 
             Thread thread = new Thread(new ThreadStart(OpacityUp));
             thread.Start();
 
             qiandao = Tools.newWindow(qiandao);
-            qiandao.ShowDialog(a);
-            a.Close();
+            qiandao.ShowDialog(overlay);
+            overlay.Close();
         }
         /// <summary>
         /// 时间充值
@@ -859,19 +856,19 @@ namespace demo1
         private void btRecharge_Click(object sender, EventArgs e)
         {
             // Same overlay sequence, used for the time top-up window.
-            a = new Form();
-            a.Size = new Size(1200, 750);
-            a.BackColor = Color.Black;
-            a.Opacity = 0;
-            a.FormBorderStyle = FormBorderStyle.None;
-            a.StartPosition = FormStartPosition.Manual;
-            a.Location = Location;
-            a.ShowIcon = false;
-            a.ShowInTaskbar = false;
-            a.FormClosing += CloseA;
+            overlay = new Form();
+            overlay.Size = new Size(1200, 750);
+            overlay.BackColor = Color.Black;
+            overlay.Opacity = 0;
+            overlay.FormBorderStyle = FormBorderStyle.None;
+            overlay.StartPosition = FormStartPosition.Manual;
+            overlay.Location = Location;
+            overlay.ShowIcon = false;
+            overlay.ShowInTaskbar = false;
+            overlay.FormClosing += CloseOverlay;
 
 
-            a.Show(this);
+            overlay.Show(this);
 
             Thread thread = new Thread(new ThreadStart(OpacityUp));
             thread.Start();
@@ -881,8 +878,8 @@ namespace demo1
             // same window instance comes back; on close, the remaining time is checked again.
             Recharge.eventThisClose -= MainFromLoadUseEnd;
             Recharge.eventThisClose += MainFromLoadUseEnd;
-            Recharge.ShowDialog(a);
-            a.Close();
+            Recharge.ShowDialog(overlay);
+            overlay.Close();
         }
         /// <summary>
         /// 赠送积分
@@ -893,27 +890,27 @@ namespace demo1
         {
 
             // Same overlay sequence, used for the points-gift window.
-            a = new Form();
-            a.Size = new Size(1200, 750);
-            a.BackColor = Color.Black;
-            a.Opacity = 0;
-            a.FormBorderStyle = FormBorderStyle.None;
-            a.StartPosition = FormStartPosition.Manual;
-            a.Location = Location;
-            a.ShowIcon = false;
-            a.ShowInTaskbar = false;
-            a.FormClosing += CloseA;
+            overlay = new Form();
+            overlay.Size = new Size(1200, 750);
+            overlay.BackColor = Color.Black;
+            overlay.Opacity = 0;
+            overlay.FormBorderStyle = FormBorderStyle.None;
+            overlay.StartPosition = FormStartPosition.Manual;
+            overlay.Location = Location;
+            overlay.ShowIcon = false;
+            overlay.ShowInTaskbar = false;
+            overlay.FormClosing += CloseOverlay;
 
 
-            a.Show(this);
+            overlay.Show(this);
 
             Thread thread = new Thread(new ThreadStart(OpacityUp));
             thread.Start();
             //积分赠送
             scoreGive = Tools.newWindow(scoreGive);  
-            scoreGive.ShowDialog(a);
+            scoreGive.ShowDialog(overlay);
 
-            a.Close();
+            overlay.Close();
         }
         /// <summary>
         /// 抽奖活动
@@ -924,19 +921,19 @@ namespace demo1
         {
             
             // Same overlay sequence, used for the prize-draw window.
-            a = new Form();
-            a.Size = new Size(1200, 750);
-            a.BackColor = Color.Black;
-            a.Opacity = 0;
-            a.FormBorderStyle = FormBorderStyle.None;
-            a.StartPosition = FormStartPosition.Manual;
-            a.Location = Location;
-            a.ShowIcon = false;
-            a.ShowInTaskbar = false;
-            a.FormClosing += CloseA;
+            overlay = new Form();
+            overlay.Size = new Size(1200, 750);
+            overlay.BackColor = Color.Black;
+            overlay.Opacity = 0;
+            overlay.FormBorderStyle = FormBorderStyle.None;
+            overlay.StartPosition = FormStartPosition.Manual;
+            overlay.Location = Location;
+            overlay.ShowIcon = false;
+            overlay.ShowInTaskbar = false;
+            overlay.FormClosing += CloseOverlay;
 
 
-            a.Show(this);
+            overlay.Show(this);
 
             Thread thread = new Thread(new ThreadStart(OpacityUp));
             thread.Start();
@@ -946,37 +943,37 @@ namespace demo1
             // the account time is checked again.
             LuckyDraw.eventThisClose -= MainFromLoadUseEnd;
             LuckyDraw.eventThisClose += MainFromLoadUseEnd;
-            LuckyDraw.ShowDialog(a);
-            a.Close();
+            LuckyDraw.ShowDialog(overlay);
+            overlay.Close();
         }
 
         private void OpacityUp()
         {
             // Each step adds 0.2 through Invoke every 20 ms; the loop stops after opacity passes
             // 0.5, running 0→0.2→0.4→0.6.
-            while (a.Opacity < 0.5)
+            while (overlay.Opacity < 0.5)
             {
                 this.Invoke(new Action(() =>
                 {
-                    ChangeOpacity(a);
+                    ChangeOpacity(overlay);
                 }));
                 Thread.Sleep(20);
             }
         }
 
-        private void ChangeOpacity(Form a)
+        private void ChangeOpacity(Form overlay)
         {
             // Always called on the UI thread by OpacityUp.
-            a.Opacity += 0.2;
+            overlay.Opacity += 0.2;
         }
 
-        private void CloseA(object sender, FormClosingEventArgs e)
+        private void CloseOverlay(object sender, FormClosingEventArgs e)
         {
             // Runs on the UI thread while the overlay closes, stepping down 0.2 every 20 ms;
             // Form.Opacity clamps values below 0 to 0, so the loop ends.
-            while (a.Opacity > 0)
+            while (overlay.Opacity > 0)
             {
-                a.Opacity -= 0.2;
+                overlay.Opacity -= 0.2;
                 Thread.Sleep(20);
             }
         }

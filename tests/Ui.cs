@@ -108,7 +108,7 @@ namespace demo1.Tests
             foreach (var form in Run(() => Application.OpenForms.OfType<Form1>().ToList()))
             {
                 // the overlay's fade-in thread Invokes on the main window too
-                Until(() => ((Form)Field(form, "a")).IsDisposed || ((Form)Field(form, "a")).Opacity >= 0.5, "the overlay to fade in");
+                Until(() => ((Form)Field(form, "overlay")).IsDisposed || ((Form)Field(form, "overlay")).Opacity >= 0.5, "the overlay to fade in");
                 for (int i = 0; i < 2; i++)
                 {
                     Run(() => ((IContainer)Field(form, "components")).Components.OfType<Timer>().ToList().ForEach(t => t.Stop()));

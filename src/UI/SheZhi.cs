@@ -13,8 +13,8 @@ namespace UI
         /// <summary>
         /// 设置
         /// </summary>
-        /// <param name="a">主窗口的遮罩层</param>
-        public SheZhi(Form a)
+        /// <param name="overlay">主窗口的遮罩层</param>
+        public SheZhi(Form overlay)
         {
             InitializeComponent();
             nudEvenHanging.Value = UserConfig.EvenHanging;

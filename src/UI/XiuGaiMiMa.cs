@@ -10,9 +10,9 @@ namespace UI
 {
     public partial class XiuGaiMiMa : Form
     {
-        demo1.Form1 form1;
+        Form1 form1;
 
-        public XiuGaiMiMa(demo1.Form1 form1, demo1.Denglu dengLu, Form a)
+        public XiuGaiMiMa(Form1 form1, Denglu dengLu, Form overlay)
         {
             InitializeComponent();
             this.form1 = form1;
