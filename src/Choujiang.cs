@@ -47,8 +47,8 @@ namespace demo1
             var result = new DataClass<LuckNum>();
             try
             {
-                DataAccess<DataClass<LuckNum>> Datad1 = new DataAccess<DataClass<LuckNum>>(FunctionAddress.luckyNum);
-                result = Datad1.DataAccess_Post("");
+                DataAccess<DataClass<LuckNum>> dataAccess = new DataAccess<DataClass<LuckNum>>(FunctionAddress.luckyNum);
+                result = dataAccess.DataAccess_Post("");
                 remainder = int.Parse(result.data.lucky_num);
 
                 this.Invoke(new Action(() =>
@@ -105,7 +105,7 @@ namespace demo1
             isTrun = false;
             try
             {
-                DataAccess<DataClass<LuckNumCount>> Datad = new DataAccess<DataClass<LuckNumCount>>(FunctionAddress.numScoreLucky);
+                DataAccess<DataClass<LuckNumCount>> dataAccess = new DataAccess<DataClass<LuckNumCount>>(FunctionAddress.numScoreLucky);
 
                 string strPost;
                 if (threadLoadLuckNum.IsAlive) return;   //剩余次数未载入
@@ -124,7 +124,7 @@ namespace demo1
                 {
                     return;
                 }
-                var result = Datad.DataAccess_Post(strPost);
+                var result = dataAccess.DataAccess_Post(strPost);
                 if (result.code == "200")
                 {
                     remainder = int.Parse(result.data.lucky_num);

@@ -102,9 +102,8 @@ namespace demo1
         /// <summary>
         /// 重载启动窗口方法
         /// </summary>
-        public static T newWindow<T>(T form1) where T : Form, new()
+        public static T newWindow<T>(T form) where T : Form, new()
         {
-            Form form = (Form)form1;
             if (form?.IsDisposed ?? true)
             {
                 return new T();
@@ -112,7 +111,7 @@ namespace demo1
             form.TopMost = true;
             form.TopMost = false;
             form.WindowState = FormWindowState.Normal;
-            return (T)form1;
+            return form;
         }
 
         static public Dictionary<int,string> ValueAndCity = new Dictionary<int, string>()

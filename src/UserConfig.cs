@@ -211,11 +211,11 @@ namespace demo1
             chs = new char[bts.Length];
 
             fs.Read(bts, 0, bts.Length);
-            System.Text.Encoding.Default.GetDecoder().GetChars(bts, 0, bts.Length, chs, 0); //调用解码器
+            Encoding.Default.GetDecoder().GetChars(bts, 0, bts.Length, chs, 0); //调用解码器
             Console.WriteLine(chs);
             fs.Close();
 
-            var saveConfig = JsonConvert.DeserializeObject<SaveUserConfig>(Regex.Split(new string(chs), @"\0{3,}")[0].ToString());
+            var saveConfig = JsonConvert.DeserializeObject<SaveUserConfig>(Regex.Split(new string(chs), @"\0{3,}")[0]);
             saveConfig.ReadUserConfig();
         }
 

@@ -20,9 +20,9 @@ namespace demo1
         public bool IsUpdate(out string message,out string url)
         {
 
-            DataAccess<DataClass<VersionNew>> dataAccess1 = new DataAccess<DataClass<VersionNew>>(FunctionAddress.version);
+            DataAccess<DataClass<VersionNew>> dataAccess = new DataAccess<DataClass<VersionNew>>(FunctionAddress.version);
 
-            string str = dataAccess1.DataAccess_Get();
+            string str = dataAccess.DataAccess_Get();
             try
             {
 
