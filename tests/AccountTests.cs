@@ -7,7 +7,7 @@ using Xunit;
 
 namespace demo1.Tests
 {
-    /// <summary>The account windows and the logged-in-elsewhere return (jobs 10-12, 14, 15).</summary>
+    /// <summary>The account windows and the logged-in-elsewhere return.</summary>
     public class AccountTests : IDisposable
     {
         public AccountTests()

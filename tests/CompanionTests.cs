@@ -7,7 +7,7 @@ using Xunit;
 
 namespace demo1.Tests
 {
-    /// <summary>The main window's companions: miss popup, settings, share, history (jobs 5-8).</summary>
+    /// <summary>The main window's companions: miss popup, settings, share, history.</summary>
     public class CompanionTests : IDisposable
     {
         static readonly string Config = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.ini";

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace demo1.Tests
 {
-    /// <summary>The prize wheel against the stand-in (job 13).</summary>
+    /// <summary>The prize wheel against the stand-in.</summary>
     public class LuckyDrawTests : IDisposable
     {
         const string AskPoints = "您的剩余抽奖次数不足，本次抽奖需要200积分!";

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace demo1.Tests
 {
-    /// <summary>Start, login and the main window against the stand-in (jobs 2-4).</summary>
+    /// <summary>Start, login and the main window against the stand-in.</summary>
     public class MainWindowTests : IDisposable
     {
         public MainWindowTests()

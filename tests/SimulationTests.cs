@@ -8,7 +8,7 @@ using Xunit;
 
 namespace demo1.Tests
 {
-    /// <summary>Simulated betting (job 9): the window, InvestmentSimulator and Analog.</summary>
+    /// <summary>Simulated betting: the window, InvestmentSimulator and Analog.</summary>
     public class SimulationTests : IDisposable
     {
         public void Dispose()

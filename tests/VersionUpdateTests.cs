@@ -8,7 +8,7 @@ using Xunit;
 
 namespace demo1.Tests
 {
-    /// <summary>The version check at the start, the download and the updater (jobs 1 and 16).</summary>
+    /// <summary>The version check at the start, the download and the updater.</summary>
     public class VersionUpdateTests : IDisposable
     {
         public void Dispose()
