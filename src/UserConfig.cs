@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
+using System.Security.Cryptography;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 
@@ -228,11 +229,11 @@ namespace demo1
         /// </summary>
         public static string Encryption(string express)
         {
-            System.Security.Cryptography.CspParameters param = new System.Security.Cryptography.CspParameters();
+            CspParameters param = new CspParameters();
             param.KeyContainerName = "erp_dowork";
-            using (System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(param))
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(param))
             {
-                byte[] plaindata = System.Text.Encoding.Default.GetBytes(express);//将要加密的字符串转换为字节数组
+                byte[] plaindata = Encoding.Default.GetBytes(express);//将要加密的字符串转换为字节数组
                 byte[] encryptdata = rsa.Encrypt(plaindata, false);//将加密后的字节数据转换为新的加密字节数组
                 return Convert.ToBase64String(encryptdata);//将加密后的字节数组转换为字符串
             }
@@ -242,13 +243,13 @@ namespace demo1
         /// </summary>
         public static string Decrypt(string ciphertext)
         {
-            System.Security.Cryptography.CspParameters param = new System.Security.Cryptography.CspParameters();
+            CspParameters param = new CspParameters();
             param.KeyContainerName = "erp_dowork";//密匙容器的名称，保持加密解密一致才能解密成功
-            using (System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(param))
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(param))
             {
                 byte[] encryptdata = Convert.FromBase64String(ciphertext);
                 byte[] decryptdata = rsa.Decrypt(encryptdata, false);
-                return System.Text.Encoding.Default.GetString(decryptdata);
+                return Encoding.Default.GetString(decryptdata);
             }
         }
     }
