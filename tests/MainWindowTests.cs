@@ -136,7 +136,7 @@ namespace demo1.Tests
             {
                 Ui.Server.Start();
             }
-            Assert.Contains("服务器链接错误！", Lines(form));
+            Ui.Until(() => Lines(form).Contains("服务器链接错误！"), "the connection error line", 5);
             var today = DateTime.Today;
             Ui.Until(() => Digits(form) == Ui.Server.Draw(2, today, Ui.Server.DrawnCount(today))
                 && Results(form).Length == Ui.Server.DrawnCount(today), "the retried fetches", 30);
