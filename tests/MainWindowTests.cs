@@ -136,7 +136,8 @@ namespace demo1.Tests
             {
                 Ui.Server.Start();
             }
-            Ui.Until(() => Lines(form).Contains("服务器链接错误！"), "the connection error line", 5);
+            // written after the message box has closed; the retry timer starts only after it, so the line stays 10 s
+            Ui.Until(() => Lines(form).Contains("服务器链接错误！"), "the connection error line");
             var today = DateTime.Today;
             Ui.Until(() => Digits(form) == Ui.Server.Draw(2, today, Ui.Server.DrawnCount(today))
                 && Results(form).Length == Ui.Server.DrawnCount(today), "the retried fetches", 30);
