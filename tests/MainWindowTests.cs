@@ -106,8 +106,8 @@ namespace demo1.Tests
             // answers an unknown lottery with code 500 and its error's text)
             UserConfig.ChooseCity = 9;
             Ui.Run(() => form.MainFromRefresh());
-            Ui.Until(() => ((Timer)Ui.Field(form, "timerHomePageErrorRefresh")).Enabled, "the retry timer");
-            Assert.Equal(new IndexOutOfRangeException().Message, Lines(form).Last());
+            Ui.Until(() => ((Timer)Ui.Field(form, "timerHomePageErrorRefresh")).Enabled
+                && Lines(form).Last() == new IndexOutOfRangeException().Message, "the error line and the retry timer");
             UserConfig.ChooseCity = 3;
             Ui.Until(() => Digits(form) == Ui.Server.Draw(3, DateTime.Today, Ui.Server.DrawnCount(DateTime.Today)), "the retried fetch", 30);
 

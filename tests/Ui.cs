@@ -101,14 +101,18 @@ namespace demo1.Tests
         /// <summary>
         /// Closes every window, the newest first, so that a modal one goes before its owner; the main
         /// windows' timers are stopped and their loading and fade-in threads waited for first, since those Invoke
-        /// on the main window and would throw once it is closed.
+        /// on the main window, which once closed runs their work on their own thread.
         /// </summary>
         public static void CloseAll()
         {
-            foreach (var form in Run(() => Application.OpenForms.OfType<Form1>().ToList()))
-            {
-                // the overlay's fade-in thread Invokes on the main window too
+            var mains = Run(() => Application.OpenForms.OfType<Form1>().ToList());
+            // the overlay's fade-in thread Invokes on the main window too
+            foreach (var form in mains)
                 Until(() => ((Form)Field(form, "overlay")).IsDisposed || ((Form)Field(form, "overlay")).Opacity >= 0.5, "the overlay to fade in");
+            // the windows over the newest main window go next, since closing one may start a refresh of it
+            Run(() => { foreach (var form in Application.OpenForms.Cast<Form>().Reverse().TakeWhile(f => !(f is Form1)).ToList()) form.Close(); });
+            foreach (var form in mains)
+            {
                 for (int i = 0; i < 2; i++)
                 {
                     Run(() => ((IContainer)Field(form, "components")).Components.OfType<Timer>().ToList().ForEach(t => t.Stop()));
